@@ -72,8 +72,8 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
             {
                 if (Directory.Exists(galnomexSite.ProgramDirectory))
                 {
-                    //'20??.' - Find any folders that are years from 2000-2099 (in order to be a little future proof).
-                    foreach (string TaxYearFolder in Directory.EnumerateDirectories(galnomexSite.ProgramDirectory, "20??.", SearchOption.TopDirectoryOnly))
+                    //'20??' - Find any folders that are years from 2000-2099 (in order to be a little future proof).
+                    foreach (string TaxYearFolder in Directory.EnumerateDirectories(galnomexSite.ProgramDirectory, "20??", SearchOption.TopDirectoryOnly))
                     {
                         if (isValidProgramTaxYearPath(TaxYearFolder))
                         {
