@@ -121,7 +121,7 @@ namespace RestoreGalnomex.View
 
         public void ShowFixedDataLocations(List<FixedDataLocation> locations)
         {
-            showList("Payroll data is restored to these folders:",
+            showList("These payroll folders cannot be changed here:",
                 locations.ConvertAll(location => String.Format("{0}  {1}", location.Path, location.Reason)));
         }
 
