@@ -114,6 +114,24 @@ namespace Galnomex.Tests
         }
 
         [Fact]
+        public void DataInMixedFixedPlacesIsRestoredWithTheProgramFolder()
+        {
+            sample.Year(2020, @"\\payroll-server\galnomex");
+            sample.Year(2021, null);
+            startOnTransfer();
+            RestoreGalnomexPresenter presenter = goToSettings();
+
+            string newProgram = Path.Combine(sample.Root, "New", "Program");
+            presenter.OnProgramDirectoryChanged(newProgram);
+            Assert.Equal(newProgram, Find<TextBox>(view, "dataLocation").Text);
+            Click(view, "nextButton");
+            PumpUntil(() => view.ActivePage is DonePage);
+
+            Assert.True(File.Exists(Path.Combine(newProgram, "2021", "PAYDATA.DBF")));
+            Assert.Equal(@"\\payroll-server\galnomex", File.ReadAllLines(Path.Combine(newProgram, "2020", "DATALOC.INI"))[0]);
+        }
+
+        [Fact]
         public void RestoreIsRefusedWithEveryProblemWhileFoldersAreNotEmpty()
         {
             sample.Year(2023, sample.Data("Data", 2023));

@@ -175,8 +175,8 @@ namespace RestoreGalnomex.Presenter
 
             this.View.DisplayRestoreDetails(string.Format("Found {0} tax year(s) to transfer ({1}). You will require {2} of free space.", count, taxYearRange, sizeRequired));
 
-            // Called every time so the emptiness check and, for data kept in the program folder,
-            // the data location are set from the default path.
+            // Called every time so the emptiness check and, for data kept in the program folder or
+            // in mixed fixed places, the data location are set from the default path.
             OnProgramDirectoryChanged(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "Galnomex Professional"));
 
             if (allowChangeofDataLocation)
@@ -201,9 +201,9 @@ namespace RestoreGalnomex.Presenter
 
             this.View.ShowProgramDirectoryError("");
             this.View.SetProgramDirectory(programDirectory);
-            // When data lives inside the program folder, the payroll location always follows the
-            // chosen program folder.
-            if (storedInProgramFolder)
+            // When data lives inside the program folder, or in mixed fixed places, the payroll
+            // location always follows the chosen program folder.
+            if (!storedOnServer && !allowChangeofDataLocation)
                 this.View.SetDataLocation(programDirectory);
 
             // A non-empty target is flagged but not rejected here; OkToContinue refuses to proceed
