@@ -217,10 +217,12 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
 
         public static void SaveLastKnownProgramPath(string lastKnownProgramPath)
         {
-            Microsoft.Win32.RegistryKey clientRoot = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(clientKey);
-            if (clientRoot != null)
+            using (Microsoft.Win32.RegistryKey clientRoot = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(clientKey))
             {
-                clientRoot.SetValue(pathValue, lastKnownProgramPath);
+                if (clientRoot != null)
+                {
+                    clientRoot.SetValue(pathValue, lastKnownProgramPath);
+                }
             }
         }
 
@@ -246,10 +248,12 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
 
         public static void SaveLastKnownDataPath(string lastKnownDataPath)
         {
-            Microsoft.Win32.RegistryKey serverRoot = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(serverKey);
-            if (serverRoot != null)
+            using (Microsoft.Win32.RegistryKey serverRoot = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(serverKey))
             {
-                serverRoot.SetValue(pathValue, lastKnownDataPath);
+                if (serverRoot != null)
+                {
+                    serverRoot.SetValue(pathValue, lastKnownDataPath);
+                }
             }
         }
     }

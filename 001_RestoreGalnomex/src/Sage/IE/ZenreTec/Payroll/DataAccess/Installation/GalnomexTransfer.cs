@@ -185,9 +185,10 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
                     if (success)
                     {
                         //Save the dataMap
-                        FileStream saveMap = new FileStream(dataMapPath, FileMode.Create);
-                        dataMapSerialiser.WriteObject(saveMap, dataMap);
-                        saveMap.Close();
+                        using (FileStream saveMap = new FileStream(dataMapPath, FileMode.Create))
+                        {
+                            dataMapSerialiser.WriteObject(saveMap, dataMap);
+                        }
                     }
                 }
 
@@ -226,9 +227,10 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
             //Given a transfer, retrieve what it contains
             if (ValidTransferFound())
             {
-                FileStream loadMap = new FileStream(dataMapPath, FileMode.Open);
-                dataMap = (Dictionary<string, string>)dataMapSerialiser.ReadObject(loadMap);
-                loadMap.Close();
+                using (FileStream loadMap = new FileStream(dataMapPath, FileMode.Open))
+                {
+                    dataMap = (Dictionary<string, string>)dataMapSerialiser.ReadObject(loadMap);
+                }
 
                 toTransfer = GalnomexInstallation.LoadConfiguration(installSettingsPath);
                 valid = true;
