@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Threading;
 
 namespace TransferGalnomex.View {
     public partial class ConfirmPage : Wizard.UI.InternalWizardPage  {
@@ -43,40 +42,7 @@ namespace TransferGalnomex.View {
             programDirectoryInfo.Text = info;
         }
 
-        private ProgramDirectoryChanged onProgramDirectoryChanged;
-
-        public event ProgramDirectoryChanged OnProgramDirectoryChanged {
-            add {
-                ProgramDirectoryChanged handler;
-                handler = this.onProgramDirectoryChanged;
-                ProgramDirectoryChanged comparand;
-                do {
-                    comparand = handler;
-                    // This is a lock-free add. If another thread replaced the delegate between the
-                    // read and the swap, CompareExchange returns that newer value and the loop
-                    // retries. This way no subscription is lost. Combine builds a new delegate and
-                    // never mutates the old one.
-                    handler = System.Threading.Interlocked.CompareExchange(
-                        ref this.onProgramDirectoryChanged, 
-                        (ProgramDirectoryChanged)System.Delegate.Combine(comparand, value), comparand);
-                }
-                while ((object)handler != (object)comparand);
-            }
-            remove {
-                ProgramDirectoryChanged handler;
-                handler = this.onProgramDirectoryChanged;
-                ProgramDirectoryChanged comparand;
-                do {
-                    comparand = handler;
-                    // This is the same retry loop as add, with Remove taking one handler out of
-                    // the invocation list.
-                    handler = System.Threading.Interlocked.CompareExchange(
-                        ref this.onProgramDirectoryChanged, 
-                        (ProgramDirectoryChanged)System.Delegate.Remove(comparand, value), comparand);
-                }
-                while ((object)handler != (object)comparand);
-            }
-        }
+        public event ProgramDirectoryChanged OnProgramDirectoryChanged;
 
         private void changeLocation_Click(object sender, EventArgs e) {
             folderBrowser.Description = "Locate Galnomex Installation to transfer.";
@@ -91,7 +57,7 @@ namespace TransferGalnomex.View {
 
             // The handler is copied to a local first, so a handler removed on another thread after
             // the null check cannot cause a null call.
-            var directoryChanged = onProgramDirectoryChanged;
+            var directoryChanged = OnProgramDirectoryChanged;
             if (directoryChanged != null) {
                 directoryChanged(programDirectory.Text);
             }
@@ -120,34 +86,7 @@ namespace TransferGalnomex.View {
             storageInfo.Text = info;
         }
 
-        private StorageLocationChanged onStorageLocationChanged;
-
-        public event StorageLocationChanged OnStorageLocationChanged {
-            add {
-                StorageLocationChanged handler;
-                handler = this.onStorageLocationChanged;
-                StorageLocationChanged comparand;
-                do {
-                    comparand = handler;
-                    handler = System.Threading.Interlocked.CompareExchange(
-                        ref this.onStorageLocationChanged, 
-                        (StorageLocationChanged)System.Delegate.Combine(comparand, value), comparand);
-                }
-                while ((object)handler != (object)comparand);
-            }
-            remove {
-                StorageLocationChanged handler;
-                handler = this.onStorageLocationChanged;
-                StorageLocationChanged comparand;
-                do {
-                    comparand = handler;
-                    handler = System.Threading.Interlocked.CompareExchange(
-                        ref this.onStorageLocationChanged, 
-                        (StorageLocationChanged)System.Delegate.Remove(comparand, value), comparand);
-                }
-                while ((object)handler != (object)comparand);
-            }
-        }
+        public event StorageLocationChanged OnStorageLocationChanged;
 
         private void changeStoreTo_Click(object sender, EventArgs e) {
             folderBrowser.Description = "Find suitable location to store Galnomex.";
@@ -157,47 +96,20 @@ namespace TransferGalnomex.View {
             folderBrowser.ShowDialog();
             storageLocation.Text = folderBrowser.SelectedPath;
 
-            var locationChanged = onStorageLocationChanged;
+            var locationChanged = OnStorageLocationChanged;
             if (locationChanged != null) {
                 locationChanged(storageLocation.Text);
             }
         }
 
-        private StartTransfer onStartTransfer;
-
-        public event StartTransfer OnStartTransfer {
-            add {
-                StartTransfer handler;
-                handler = this.onStartTransfer;
-                StartTransfer comparand;
-                do {
-                    comparand = handler;
-                    handler = System.Threading.Interlocked.CompareExchange(
-                        ref this.onStartTransfer, 
-                        (StartTransfer)System.Delegate.Combine(comparand, value), comparand);
-                }
-                while ((object)handler != (object)comparand);
-            }
-            remove {
-                StartTransfer handler;
-                handler = this.onStartTransfer;
-                StartTransfer comparand;
-                do {
-                    comparand = handler;
-                    handler = System.Threading.Interlocked.CompareExchange(
-                        ref this.onStartTransfer, 
-                        (StartTransfer)System.Delegate.Remove(comparand, value), comparand);
-                }
-                while ((object)handler != (object)comparand);
-            }
-        }
+        public event StartTransfer OnStartTransfer;
 
         private void OnClickStartTransfer(object sender, Wizard.UI.WizardPageEventArgs e) {
             // Cancel is set before any handler runs, so the next step stays cancelled even when no
             // handler is attached or a handler throws.
             e.Cancel = true;
 
-            var transfer = onStartTransfer;
+            var transfer = OnStartTransfer;
             if (transfer != null) {
                 transfer();                
             }
