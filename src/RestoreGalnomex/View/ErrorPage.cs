@@ -9,7 +9,8 @@ namespace RestoreGalnomex.View
         /// <summary>
         /// Subscribers receive the displayed lines; the page itself never touches the clipboard.
         /// </summary>
-        public  delegate void CopyToClipboard(string[] Problems); public event CopyToClipboard OnCopyToClipboard;
+        public delegate void CopyToClipboard(string[] Problems);
+        public event CopyToClipboard OnCopyToClipboard;
 
         public ErrorPage()
         {

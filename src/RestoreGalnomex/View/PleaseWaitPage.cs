@@ -5,18 +5,18 @@ namespace RestoreGalnomex.View
 {
     public partial class PleaseWaitPage : InternalWizardPage
     {
-	    public PleaseWaitPage()
-	    {
-	 	    InitializeComponent();
-	    }
+        public PleaseWaitPage()
+        {
+            InitializeComponent();
+        }
 
-	    public string WaitMessage
-	    {
-	        set { waitMessage.Text = value; }
-	    }
+        public string WaitMessage
+        {
+            set { waitMessage.Text = value; }
+        }
 
-	    private void OnActivate(object sender, System.ComponentModel.CancelEventArgs e)
-	    {
+        private void OnActivate(object sender, System.ComponentModel.CancelEventArgs e)
+        {
             SetWizardButtons(WizardButtons.None);
             // Restores the wait icon, which UserAborted swaps for the exclamation.
             pleaseWaitIcon.Image = RestoreGalnomex.Properties.Resources.pleasewait;
@@ -24,11 +24,11 @@ namespace RestoreGalnomex.View
             EnableCancelButton(false);
         }
 
-	    /// <summary>
-	    /// After an abort, Back is the only navigation button left, and Cancel is enabled again.
-	    /// </summary>
-	    public void UserAborted(string abortMessage)
-	    {
+        /// <summary>
+        /// After an abort, Back is the only navigation button left, and Cancel is enabled again.
+        /// </summary>
+        public void UserAborted(string abortMessage)
+        {
             SetWizardButtons(WizardButtons.Back);
             pleaseWaitIcon.Image = RestoreGalnomex.Properties.Resources.exclamation;
 

@@ -21,14 +21,14 @@ namespace TransferGalnomex.View
             SetWizardButtons(WizardButtons.Finish);
         }
 
-		public bool OpenLocationOnExit
-		{
-			get { return openTransferLocation.Checked; }
-		}
+        public bool OpenLocationOnExit
+        {
+            get { return openTransferLocation.Checked; }
+        }
 
         public event Finished OnFinished;
         
-		private void OnClickedFinished(object sender, System.ComponentModel.CancelEventArgs e) {
+        private void OnClickedFinished(object sender, System.ComponentModel.CancelEventArgs e) {
             // Finishing raises nothing when no handler is attached.
             if ( OnFinished != null ) {
                 OnFinished();

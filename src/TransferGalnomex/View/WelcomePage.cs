@@ -6,15 +6,15 @@ namespace TransferGalnomex.View
     using Wizard.UI;
     using TransferGalnomex.Properties;
 
-	public class WelcomePage : InternalWizardPage
-	{
+    public class WelcomePage : InternalWizardPage
+    {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.RichTextBox getStarted;
 
-		public WelcomePage()
-		{
-			InitializeComponent();
-		}
+        public WelcomePage()
+        {
+            InitializeComponent();
+        }
 
         // custom event for moving to confirmation page
         void OnMoveToConfirm(object sender, WizardPageEventArgs e)

@@ -119,12 +119,14 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
         /// </summary>
         public bool IsSameAsProgramDirectory
         {
-            get { if (String.Compare(path, associatedProgramTaxYear.AssociatedInstall.ProgramDirectory, true) != 0)
+            get
             {
-                return false;
+                if (String.Compare(path, associatedProgramTaxYear.AssociatedInstall.ProgramDirectory, true) != 0)
+                {
+                    return false;
+                }
+                return true;
             }
-            return true;
-        }
         }
 
         /// <summary>
