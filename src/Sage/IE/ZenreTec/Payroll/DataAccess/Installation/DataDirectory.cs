@@ -38,7 +38,7 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
         {
             this.associatedProgramTaxYear = associatedProgramTaxYear;
             string taxYearPath = this.associatedProgramTaxYear.Path;
-            string install = this.associatedProgramTaxYear.AssociatedInstall.ProgramDirectory;
+            string programDirectory = this.associatedProgramTaxYear.AssociatedInstall.ProgramDirectory;
 
             isDataLocPresent = dataLocPresent(taxYearPath);
 
@@ -49,13 +49,13 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
                     path = readFile.ReadLine();
                     if (String.IsNullOrEmpty(path))
                     {
-                        path = install;
+                        path = programDirectory;
                     }
                 }
             }
             else if (isTaxYearDataPath(taxYearPath))
             {
-                path = install;
+                path = programDirectory;
             }
 
             if (!String.IsNullOrEmpty(path))
@@ -133,9 +133,9 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
         /// Overwrites DATALOC.INI in the given tax-year folder with a single line holding the data
         /// path.
         /// </summary>
-        internal static void SavePath(string programPath, string dataDirectoryPath)
+        internal static void SavePath(string taxYearPath, string dataDirectoryPath)
         {
-            string dataLoc = System.IO.Path.Combine(programPath, dataLocName);
+            string dataLoc = System.IO.Path.Combine(taxYearPath, dataLocName);
             using (StreamWriter writer = new StreamWriter(dataLoc))
             {
                 //This follows the guidelines for DATALOC.INI - with format:

@@ -306,15 +306,15 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
                         {
                             // setacl.exe is taken from the first tax year in the list, which is
                             // the latest when the years were sorted on loading.
-                            string anInstaller = "";
+                            string setAclPath = "";
                             foreach (ProgramTaxYear yr in toTransfer.TaxYears)
                             {
                                 // Tax-year folders are rebuilt under the new program path, so the
                                 // old yr.Path is not used here.
                                 string taxYearPath = ProgramTaxYear.ConstructProgramTaxYearPath(toProgramPath, yr.TaxYear);
-                                if (String.IsNullOrEmpty(anInstaller))
+                                if (String.IsNullOrEmpty(setAclPath))
                                 {
-                                    anInstaller = Path.Combine(taxYearPath, "setacl.exe");
+                                    setAclPath = Path.Combine(taxYearPath, "setacl.exe");
                                 }
 
                                 if (yr.DataDirectory.IsDataLocPresent)
@@ -349,7 +349,7 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
                             GalnomexRegistrySettings.SaveLastKnownDataPath(toDataPath);
 
                             //Need to elevate Users permissions to Galnomex folders
-                            ProcessStartInfo startInfo = new ProcessStartInfo(anInstaller);
+                            ProcessStartInfo startInfo = new ProcessStartInfo(setAclPath);
                             startInfo.CreateNoWindow = true;
                             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                             startInfo.Arguments = String.Format("-on \"{0}\" -ot file -actn ace -ace \"n:{1}\\Everyone;p:full\" -silent -ignoreerr", toDataPath, Environment.MachineName);

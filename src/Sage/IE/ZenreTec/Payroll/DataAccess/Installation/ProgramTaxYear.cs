@@ -91,12 +91,12 @@ namespace Sage.IE.ZenreTec.Payroll.DataAccess.Installation
         }
 
         /// <summary>
-        /// Despite the parameter name, callers pass a program path; the year becomes a child
-        /// folder, for example "C:\MP" and 2014 give "C:\MP\2014".
+        /// The year becomes a child folder of the program path, for example "C:\MP" and 2014 give
+        /// "C:\MP\2014".
         /// </summary>
-        internal static string ConstructProgramTaxYearPath(string dataRoot, long taxYear)
+        internal static string ConstructProgramTaxYearPath(string programPath, long taxYear)
         {
-            return System.IO.Path.Combine(dataRoot, taxYear.ToString());
+            return System.IO.Path.Combine(programPath, taxYear.ToString());
         }
 
         public GalnomexInstallation AssociatedInstall
