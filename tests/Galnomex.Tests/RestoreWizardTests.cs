@@ -12,8 +12,8 @@ using static Galnomex.Tests.WizardTesting;
 namespace Galnomex.Tests
 {
     /// <summary>
-    /// Jobs R1-R7: the restore wizard as Program.Main starts it, on a transfer packed beside the
-    /// test's copy of RestoreGalnomex.exe.
+    /// The restore wizard as Program.Main starts it, on a transfer packed beside the test's copy
+    /// of RestoreGalnomex.exe.
     /// </summary>
     public class RestoreWizardTests : IDisposable
     {

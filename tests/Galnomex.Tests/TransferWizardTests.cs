@@ -11,8 +11,7 @@ using static Galnomex.Tests.WizardTesting;
 namespace Galnomex.Tests
 {
     /// <summary>
-    /// Jobs T1-T6: the transfer wizard as Program.Main starts it, on an installation that the
-    /// registry names.
+    /// The transfer wizard as Program.Main starts it, on an installation that the registry names.
     /// </summary>
     public class TransferWizardTests : IDisposable
     {
